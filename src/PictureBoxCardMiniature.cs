@@ -13,9 +13,8 @@ namespace BlackjackGenius
 			int width = DefaultCardSize.Width * DefaultZoom / 100;
 			int height = DefaultCardSize.Height * DefaultZoom / 100;
 
-			// The base constructor already drew at 71x96; the image fits only after the next
-			// redraw.
 			Size = new Size(width, height);
+			UpdateCardImage();
 		}
 
 		protected override void OnMouseEnter(EventArgs e)
