@@ -100,8 +100,6 @@ int cdtDraw(void *hdc, int x, int y, int card, int mode, int color)
 		return 0;
 	}
 
-	snprintf(number, sizeof number, "%d", card);
-
 	if ((mode == 0 || mode == 2) && card >= 0 && card < 52)
 	{
 		back = 0xffffffff;
@@ -122,6 +120,7 @@ int cdtDraw(void *hdc, int x, int y, int card, int mode, int color)
 	else
 	{
 		/* A back (mode 1), or a number that is no face */
+		snprintf(number, sizeof number, "%d", card);
 		paint(graphics, x, y, mode == 1 ? 0xff2050a0 : 0xff808080, 0xffffffff, number, 0);
 	}
 
