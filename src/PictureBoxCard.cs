@@ -177,8 +177,13 @@ namespace BlackjackGenius
 			// Create a new larger bitmap with the PictureBoxCard dimensions
 			Bitmap zoomedBitmap = new Bitmap(newBitmap, Width, Height);
 
-			// Put the larger image in the PictureBoxCard
+			// Put the larger image in the PictureBoxCard and release the one it replaces
+			Image oldImage = this.Image;
 			this.Image = zoomedBitmap;
+			if (oldImage != null)
+			{
+				oldImage.Dispose();
+			}
 			
 			// Update the control
 			Update();

@@ -91,7 +91,7 @@ namespace BlackjackGenius.Tests
 		public void MiniatureInvertsWhileTheMouseIsOver()
 		{
 			PictureBoxCardMiniature miniature = new PictureBoxCardMiniature();
-			Image faceUp = miniature.Image;
+			Image faceUp = new Bitmap(miniature.Image);
 			Assert.Equal(new Size(56, 76), faceUp.Size);
 
 			Raise(miniature, "OnMouseEnter", EventArgs.Empty);
